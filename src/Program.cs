@@ -23,7 +23,7 @@ namespace genQR
                     }
                 }
 
-                Console.WriteLine(canvas.msgBoxSVG());
+                Console.WriteLine(canvas.toSVG());
             }
             catch (Exception e)
             {

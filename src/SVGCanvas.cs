@@ -58,7 +58,7 @@ namespace genQR
                 endTag + "\r\n";
         }
 
-        public string msgBoxSVG()
+        public string toSVG()
         {
             // With no shapes drawn, this returns only the opening and closing svg tags.
             return svgLeadString + builtMarkup + svgTrailString;
